@@ -768,6 +768,7 @@ namespace PlateLayout
 			// 
 			this.saveToolStripMenuItem.Name = "saveToolStripMenuItem";
 			resources.ApplyResources(this.saveToolStripMenuItem, "saveToolStripMenuItem");
+			this.saveToolStripMenuItem.Click += new System.EventHandler(this.btn_Save_Click);
 			// 
 			// quitToolStripMenuItem
 			// 

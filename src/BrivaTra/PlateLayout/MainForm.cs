@@ -367,6 +367,7 @@ namespace PlateLayout
 		void ReadPageFeatures(out bool isOldType)
 		{
 			isOldType = false;
+			if(RipPath == "") return;
 			string Line;
 			string dir_path;
 			PFeatures.Clear();
@@ -375,6 +376,7 @@ namespace PlateLayout
 
 			dir_path = RipPath+"SW\\Page Features";
 			string[] fs = Directory.GetFiles(dir_path, "*.*" );
+			Array.Sort(fs);
 
 			foreach(string f in fs)
 			{
@@ -422,8 +424,6 @@ namespace PlateLayout
 				}
 				} catch { }	
 			}
-
-			PFeatures.Sort();
 		}
 
 		Hashtable GetPageSetups()
