@@ -29,8 +29,8 @@ namespace PlateLayout.Tests
 			setup.ApplicationBase = Dir;
 			string reg = Path.Combine(Path.GetTempPath(), "PlateLayoutTests", "registry");
 			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", reg);
-			foreach(string f in Directory.GetFiles(Path.Combine(Dir, "PlateSetter"))) data[f] = File.ReadAllText(f);
-			data[Path.Combine(Dir, "PageSize.txt")] = File.ReadAllText(Path.Combine(Dir, "PageSize.txt"));
+			foreach(string f in Directory.GetFiles(Dir + "Pristine"))
+				data[Dir + (f.EndsWith("PageSize.txt") ? "" : "PlateSetter/") + Path.GetFileName(f)] = File.ReadAllText(f);
 			timer = new Timer();
 			timer.Interval = 50;
 			timer.Tick += Tick;
