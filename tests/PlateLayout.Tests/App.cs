@@ -27,8 +27,9 @@ namespace PlateLayout.Tests
 			// The test host's base folder lacks the closing '/' that a started program's has.
 			AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
 			setup.ApplicationBase = Dir;
-			string reg = Path.Combine(Path.GetTempPath(), "PlateLayoutTests", "registry");
-			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", reg);
+			string tmp = Path.Combine(Path.GetTempPath(), "PlateLayoutTests");
+			if(Directory.Exists(tmp)) Directory.Delete(tmp, true);
+			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(tmp, "registry"));
 			foreach(string f in Directory.GetFiles(Dir + "Pristine"))
 				data[Dir + (f.EndsWith("PageSize.txt") ? "" : "PlateSetter/") + Path.GetFileName(f)] = File.ReadAllText(f);
 			timer = new Timer();
@@ -46,7 +47,7 @@ namespace PlateLayout.Tests
 			throw new Exception("The program threw", e);
 		}
 
-		// ripPath: the folder the registry names ("" for none); the RIP copy lacks PlateLayout's procsets, as a new RIP does.
+		// ripPath: the folder the registry names, if not the RIP copy; the copy lacks PlateLayout's procsets, as a new RIP does.
 		public static MainForm Start(string ripPath = null)
 		{
 			if(last != null) last.Dispose();
@@ -115,11 +116,6 @@ namespace PlateLayout.Tests
 		public static T Get<T>(object o, string name)
 		{
 			return (T)Field(o.GetType(), name).GetValue(o);
-		}
-
-		public static void Set(object o, string name, object value)
-		{
-			Field(o.GetType(), name).SetValue(o, value);
 		}
 
 		public static object Call(object o, string name, params object[] args)
