@@ -29,23 +29,28 @@ namespace PlateLayout.Tests
 		public void SaveAsWritesANewPageFeatureThatSaveThenOverwrites()
 		{
 			MainForm f = App.Start();
-			App.OnDialog(d => SaveAs(d, "Card2up"));
+			App.Check(f, "r_TwoUp");
+			App.OnDialog(d => SaveAs(d, "Card 2up"));
 			App.Click(f, "btn_Save_As");
 			Assert.Equal(new[] {"Exported as a page feature file"}, App.Messages);
-			Assert.Equal("%Comment Card2up\t1-up\tSM102\tproof", File.ReadAllLines(App.PF("Card2up"))[2]);
-			Assert.Equal("Card2up", App.Get<Label>(f, "l_PfName").Text);
+			Assert.Equal("%Comment Card 2up\t2-up left to right\tSM102\tproof", File.ReadAllLines(App.PF("Card 2up"))[2]);
+			Assert.Equal("Card 2up", App.Get<Label>(f, "l_PfName").Text);
 
+			App.OnDialog(d => { Item(d, "Card 2up").Selected = true; App.Click(d, "btn_OK"); });
+			App.Click(f, "btn_Read");
 			App.Check(f, "r_Crop1");
-			Assert.Equal("*Card2up", App.Get<Label>(f, "l_PfName").Text);
+			Assert.Equal("*Card 2up", App.Get<Label>(f, "l_PfName").Text);
 			App.Click(f, "btn_Save");
-			Assert.Contains("\t\t/Crops (Small)", File.ReadAllLines(App.PF("Card2up")));
-			Assert.Equal("Card2up", App.Get<Label>(f, "l_PfName").Text);
+			string[] lines = File.ReadAllLines(App.PF("Card 2up"));
+			Assert.Contains("\t\t/Crops (Small)", lines);
+			Assert.Equal("%Comment Card 2up\t2-up left to right\tSM102\tproof", lines[2]);
+			Assert.Equal("Card 2up", App.Get<Label>(f, "l_PfName").Text);
 			Assert.False(App.Get<Button>(f, "btn_Save").Enabled);
 
 			List<string> listed = null;
 			App.OnDialog(d => { listed = List(d).Items.Cast<ListViewItem>().Select(i => i.Text).ToList(); App.Click(d, "btn_Cancel"); });
 			App.Click(f, "btn_Read");
-			Assert.Equal(new[] {"Card2up", "Old2up"}, listed.OrderBy(n => n));
+			Assert.Equal(new[] {"Card 2up", "Old2up"}, listed.OrderBy(n => n));
 		}
 
 		[Fact]

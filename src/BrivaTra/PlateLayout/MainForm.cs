@@ -665,7 +665,7 @@ namespace PlateLayout
 		void _ReadApriData(string[] Lines) 
 		{
 			Ready = false;
-			PfComment = _GetVal(Lines, "%Comment");
+			PfComment = Array.Find(Lines, l => l.StartsWith("%Comment "))?.Substring(9) ?? " ";
 			string tmp = _GetVal(Lines, "%ClipTo");
 			if(_GetVal(Lines, "%ClipTo").Length < 2) {
 				_Read10Data(Lines);
