@@ -98,7 +98,10 @@ namespace PlateLayout.Tests
 				if(form.GetType().Name == "MessageBoxForm") {
 					Messages.Add(Get<string>(form, "msgbox_text"));
 					form.Close();
-				} else if(handlers.Count > 0) handlers.Dequeue()(form);
+				} else if(handlers.Count > 0) {
+					// A dialog whose handler threw is closed, so the test fails instead of waiting.
+					try { handlers.Dequeue()(form); } catch(Exception x) { errors.Add(x); form.Close(); }
+				}
 				else form.Close();
 			}
 		}

@@ -54,15 +54,20 @@ namespace PlateLayout.Tests
 		}
 
 		[Fact]
-		public void SaveAsOverAPickedEntryOverwritesIt()
+		public void SaveAsOverAPickedEntryOverwritesItAndDeletesTheTickedOnes()
 		{
 			MainForm f = App.Start();
-			App.OnDialog(d => { Item(d, "Old2up").Selected = true; App.Click(d, "btn_OK"); });
+			File.Copy(App.PF("Old2up"), App.PF("Flyer"));
+			App.Call(f, "ReadPageFeatures", false);
+			App.OnDialog(d => { Item(d, "Flyer").Checked = true; Item(d, "Old2up").Selected = true; App.Click(d, "btn_OK"); });
 			App.Click(f, "btn_Save_As");
-			Assert.Equal(new[] {"Overwrited"}, App.Messages);
+			Assert.Equal(new[] {"Overwrited", "Page feature file is deleted"}, App.Messages);
 			string[] lines = File.ReadAllLines(App.PF("Old2up"));
 			Assert.Equal("%Comment Old2up\t1-up\tSM102\tcatalogue", lines[2]);
 			Assert.Contains("\t/Scheme (OneUp_1s_1)", lines);
+			// The entry listed before it is deleted, and the list keeps the overwritten one.
+			Assert.False(File.Exists(App.PF("Flyer")));
+			Assert.Equal("Old2up\t1-up\tSM102\tcatalogue", App.Get<List<string>>(f, "PFeatures").Single());
 		}
 
 		[Fact]

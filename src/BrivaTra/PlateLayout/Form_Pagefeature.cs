@@ -82,6 +82,7 @@ namespace PlateLayout
 				if(DelList.Contains(file)) {
 					PFeatures.RemoveAt(i);
 					PSetUps.RemoveAt(i);
+					if(saved > i) saved--;
 				} else if(file == pName) saved = i;
 			}
 			if(!ForRead && pName != "") {

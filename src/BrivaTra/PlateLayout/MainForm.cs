@@ -192,7 +192,7 @@ namespace PlateLayout
 					break;
 				}
 			}
-			if(i >= Lines.Length) return;
+			if(i >= Lines.Length) { Ready = tmpRdy; return; }
 
 			cb_MediaType.Items.Clear();
 			for(; i < Lines.Length; i++, m_id++)
@@ -436,11 +436,11 @@ namespace PlateLayout
 				string[] cmds = ReadFile(f);
 				if(_GetVal(cmds, "/Feature ") == "true") {
 					string pf = _GetVal(cmds, "/FeatureFile");
-					ht.Add(Path.GetFileName(f), pf.Substring(1, (pf.Length-2)));
+					if(pf.Length > 1) ht.Add(Path.GetFileName(f), pf.Substring(1, (pf.Length-2)));
 				}
 			}
 			} catch {
-				return null;
+				return ht;
 			}
 			return ht;
 		}
@@ -560,7 +560,7 @@ namespace PlateLayout
 			{
 				string[] cmds = ReadFile(f);
 				bool NochangeTypeT1 = false;
-				for(int j = 1; j < 5; j++)
+				for(int j = 1; j < 5 && j < cmds.Length; j++)
 				{
 					if(cmds[j].Contains("%--MPM"))
 					{
@@ -574,13 +574,13 @@ namespace PlateLayout
 					int iadd = 1;
 					while(!cmds[iadd++].Contains("/HqnLayout /ProcSet"))
 					{
-						if(iadd > cmds.Length) break;
+						if(iadd >= cmds.Length) break;
 					}
 					if(iadd < cmds.Length)
 					{
 						iadd++;
 						string[] save_cmds = new string[iadd + AddCommand.Length];
-						for(int k=0;k<=iadd;k++) save_cmds[k] = cmds[k];
+						for(int k=0;k<iadd;k++) save_cmds[k] = cmds[k];
 						for(int k=0;k<AddCommand.Length;k++) save_cmds[k+iadd] = AddCommand[k];
 						if(!_SaveFile(f, save_cmds)) return;
 					}
@@ -1099,6 +1099,7 @@ namespace PlateLayout
 			g.DrawLine(pen, Mgn_Right, Mgn_Top, Mgn_Right, Mgn_Bottom);
 			g.DrawLine(pen, Mgn_Right, Mgn_Bottom, Mgn_Left, Mgn_Bottom);
 			g.DrawLine(pen, Mgn_Left, Mgn_Bottom, Mgn_Left, Mgn_Top);
+			pen.Dispose();
 		}
 
 		void ShowStrip() {
@@ -1149,6 +1150,7 @@ namespace PlateLayout
 			}
 
 			g.FillRectangle(d, cx, cy, ww, hh);
+			d.Dispose();
 		}
 
 		void ShowPosInfo() {
@@ -1162,7 +1164,7 @@ namespace PlateLayout
 
 			if(flg != 1) {
 				Pen pen = new Pen(Color.DarkRed, 1);
-				if(t_MarginHor_F.Focused || t_MarginHor_B.Focused) pen = new Pen(Color.DarkRed, 2);
+				if(t_MarginHor_F.Focused || t_MarginHor_B.Focused) pen.Width = 2;
 				float Px2, Py2, Py4;
 				if(flg == 0) {
 					Px2 = 0;
@@ -1177,6 +1179,7 @@ namespace PlateLayout
 				g.DrawLine(pen, Py4, Px2, Py4 - arrow, Px2 + arrow);
 				g.DrawLine(pen, Py4, Py2, Py4 - arrow, Py2 - arrow);
 				g.DrawLine(pen, Py4, Py2, Py4 + arrow, Py2 - arrow);
+				pen.Dispose();
 			}
 
 			flg = cB_PosVer_F.SelectedIndex;
@@ -1188,7 +1191,7 @@ namespace PlateLayout
 
 			if(flg != 1) {
 				Pen pen = new Pen(Color.DarkRed, 1);
-				if(t_MarginVer_F.Focused || t_MarginVer_B.Focused) pen = new Pen(Color.DarkRed, 2);
+				if(t_MarginVer_F.Focused || t_MarginVer_B.Focused) pen.Width = 2;
 				float Px2, Px4, Py2;
 				if(flg == 0) {
 					Px2 = 0;
@@ -1203,6 +1206,7 @@ namespace PlateLayout
 				g.DrawLine(pen, Px2, Py2, Px2 + arrow, Py2 - arrow);
 				g.DrawLine(pen, Px4, Py2, Px4 - arrow, Py2 + arrow);
 				g.DrawLine(pen, Px4, Py2, Px4 - arrow, Py2 - arrow);
+				pen.Dispose();
 			}
 		}
 
@@ -1218,7 +1222,7 @@ namespace PlateLayout
 			float cRight = (float)((cx + wd/2)*ratio);
 			float cTop   = (float)((cy - ht/2)*ratio);
 			float cBtm   = (float)((cy + ht/2)*ratio);
-			float cLngth = (float)(CropLength + 3.0 * ratio);
+			float cLngth = (float)((CropLength + 3.0) * ratio);
 			float cGap   = (float)(3.0 * ratio);
 			float cWd    = (float)(Gutter * ratio / 2.0);
 
@@ -1312,6 +1316,8 @@ namespace PlateLayout
 			RectangleF rect = new RectangleF(-siz.Width / 2, -10, siz.Width, 30);
 			SolidBrush brush = new SolidBrush(Color.DarkGray);
 			g.DrawString(s, font, brush, rect);
+			font.Dispose();
+			brush.Dispose();
 		}
 
 		void DrawOutline(float x, float y, float w, float h) {
@@ -1654,7 +1660,7 @@ namespace PlateLayout
 				if(tb.Name == "t_PageSize_H") PageSize_H = val;
 				cb_PageSize.Text = "Custom";
 				SetPrevPanel();
-			} else if(e.KeyCode == Keys.Cancel)
+			} else if(e.KeyCode == Keys.Escape)
 			{
 				tb.BackColor = Color.White;
 				tb.Text = tmpStr;
@@ -1683,7 +1689,7 @@ namespace PlateLayout
 				Gutter = val;
 				if(PageSizeMode) SetPrevPanel();
 				ShowPreview();
-			} else if(e.KeyCode == Keys.Cancel) {
+			} else if(e.KeyCode == Keys.Escape) {
 				tb.Text = tmpStr;
 			}
 		}
@@ -1701,7 +1707,7 @@ namespace PlateLayout
 
 		void t_CropLength_KeyDown(object sender, KeyEventArgs e) {
 			TextBox tb = (TextBox)sender;
-			if(e.KeyCode == Keys.Cancel) tb.Text = tmpStr;
+			if(e.KeyCode == Keys.Escape) tb.Text = tmpStr;
 			if(e.KeyCode == Keys.Return) t_CropLength_Leave(sender, null);
 		}
 
@@ -2637,7 +2643,7 @@ namespace PlateLayout
 				pfDiag.DelList.ForEach(delegate(string name) {
 					Fname = RipPath + "SW\\Page Features\\" + name;
 					if(File.Exists(Fname)) File.Delete(Fname);
-					dnm += ",";
+					dnm += name + ",";
 				});
 				MessageBox.Show(dnm + "Deleted");
 			}
