@@ -35,13 +35,15 @@ namespace PlateLayout.Tests
 		{
 			MainForm f = App.Start();
 			string layout = File.ReadAllText(App.Dir + "SW/Page Features/Old2up");
-			layout = layout.Substring(0, layout.IndexOf("%%EndLayout") + 11);
+			layout = layout.Substring(0, layout.IndexOf("%%EndLayout") + "%%EndLayout".Length);
 			File.WriteAllText(App.PF("Unended"), layout);
-			File.WriteAllText(App.PF("NoLayout"), "%!PS-Adobe-3.0\n%--MPM-- 1100\n%Comment NoLayout\t1-up\tSM102\t\n");
-			File.WriteAllText(App.PF("Short"), "%!PS-Adobe-3.0\n/HqnShort true def\n");
+			string noLayout = "%!PS-Adobe-3.0\n%--MPM-- 1100\n%Comment NoLayout\t1-up\tSM102\t\n";
+			string shortFeature = "%!PS-Adobe-3.0\n/HqnShort true def\n";
+			File.WriteAllText(App.PF("NoLayout"), noLayout);
+			File.WriteAllText(App.PF("Short"), shortFeature);
 			App.Call(f, "SetPagefeatureToV12");
-			Assert.Equal("%!PS-Adobe-3.0\n%--MPM-- 1100\n%Comment NoLayout\t1-up\tSM102\t\n", File.ReadAllText(App.PF("NoLayout")));
-			Assert.Equal("%!PS-Adobe-3.0\n/HqnShort true def\n", File.ReadAllText(App.PF("Short")));
+			Assert.Equal(noLayout, File.ReadAllText(App.PF("NoLayout")));
+			Assert.Equal(shortFeature, File.ReadAllText(App.PF("Short")));
 			string[] unended = File.ReadAllLines(App.PF("Unended"));
 			Assert.Equal("%--MPM-- PlateLayout 1200", unended[2]);
 			Assert.Equal(Tail(App.Save(f, "New")), Tail(unended));
