@@ -7,7 +7,6 @@ namespace PlateLayout
 	using System.Data;
 	using System.Collections;
 	using System.Collections.Generic;
-	using System.IO;
 	using System.Windows.Forms;
 	using System.Runtime.Versioning;
 	using System.Threading;
