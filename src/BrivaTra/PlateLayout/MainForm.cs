@@ -558,17 +558,17 @@ namespace PlateLayout
 			foreach(string f in fs)
 			{
 				string[] cmds = ReadFile(f);
-				bool NochangeTypeT1 = false;
+				bool foundMPM = false;
 				for(int j = 1; j < 5 && j < cmds.Length; j++)
 				{
 					if(cmds[j].Contains("%--MPM"))
 					{
 						cmds[j] = "%--MPM-- PlateLayout 1200";
-						NochangeTypeT1 = true;
+						foundMPM = true;
 						break;
 					}
 				}
-				if(NochangeTypeT1)
+				if(foundMPM)
 				{
 					int iadd = 1;
 					while(!cmds[iadd++].Contains("/HqnLayout /ProcSet"))
