@@ -260,7 +260,7 @@ namespace PlateLayout
 			resources.ApplyResources(this.cb_MediaType, "cb_MediaType");
 			this.cb_MediaType.FormattingEnabled = true;
 			this.cb_MediaType.Name = "cb_MediaType";
-			this.cb_MediaType.SelectedIndexChanged += new System.EventHandler(this.cb_PressMachine_SelectedIndexChanged);
+			this.cb_MediaType.SelectedIndexChanged += new System.EventHandler(this.cb_MediaType_SelectedIndexChanged);
 			// 
 			// l_MediaSize_W
 			// 
@@ -290,7 +290,7 @@ namespace PlateLayout
 			this.cb_Device.FormattingEnabled = true;
 			resources.ApplyResources(this.cb_Device, "cb_Device");
 			this.cb_Device.Name = "cb_Device";
-			this.cb_Device.SelectedIndexChanged += new System.EventHandler(this.cb_PlateSetter_SelectedIndexChanged);
+			this.cb_Device.SelectedIndexChanged += new System.EventHandler(this.cb_Device_SelectedIndexChanged);
 			// 
 			// g_PagePosition
 			// 
@@ -450,7 +450,7 @@ namespace PlateLayout
 			resources.ApplyResources(this.c_DoubleSide, "c_DoubleSide");
 			this.c_DoubleSide.Name = "c_DoubleSide";
 			this.c_DoubleSide.UseVisualStyleBackColor = true;
-			this.c_DoubleSide.CheckedChanged += new System.EventHandler(this.c_BackIsSame_CheckedChanged);
+			this.c_DoubleSide.CheckedChanged += new System.EventHandler(this.c_DoubleSide_CheckedChanged);
 			// 
 			// g_PaperSize
 			// 

@@ -1795,7 +1795,7 @@ namespace PlateLayout
 			ShowPreview();
 		}
 
-		void cb_PressMachine_SelectedIndexChanged(object sender, EventArgs e)
+		void cb_MediaType_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if(!Ready) return;
 			int selct = cb_MediaType.SelectedIndex + 1;
@@ -1812,7 +1812,7 @@ namespace PlateLayout
 			SetPrevPanel();
 		}
 
-		void cb_PlateSetter_SelectedIndexChanged(object sender, EventArgs e)
+		void cb_Device_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if(!Ready) return;
 			if(cb_Device.SelectedIndex < (cb_Device.Items.Count - 1)) GetMediaInfo(cb_Device.Text); else SetToPageSizemode();
@@ -1821,7 +1821,7 @@ namespace PlateLayout
 			ChangeName();
 		}
 
-		void c_BackIsSame_CheckedChanged(object sender, EventArgs e)
+		void c_DoubleSide_CheckedChanged(object sender, EventArgs e)
 		{
 			if(!Ready) return;
 			if(!c_DoubleSide.Checked)
