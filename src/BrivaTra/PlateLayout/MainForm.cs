@@ -666,7 +666,7 @@ namespace PlateLayout
 			Ready = false;
 			PfComment = Array.Find(Lines, l => l.StartsWith("%Comment "))?.Substring(9) ?? " ";
 			string tmp = _GetVal(Lines, "%ClipTo");
-			if(_GetVal(Lines, "%ClipTo").Length < 2) {
+			if(tmp.Length < 2) {
 				_Read10Data(Lines);
 			} else {
 				_Read11Data(Lines);
@@ -2606,9 +2606,7 @@ namespace PlateLayout
 			
 			// Set Media Info
 			if(i >= Lines.Length) return;
-			string[] mi = mDiag.mName;
-			int k = mi.Length;
-			for(int j=0; j<k; j++) {
+			for(int j=0; j<mDiag.mName.Length; j++) {
 				line = line + mDiag.mName[j] + "\r\n";
 			}
 			line += "\r\n";
