@@ -438,9 +438,7 @@ namespace PlateLayout
 					if(pf.Length > 1) ht.Add(Path.GetFileName(f), pf.Substring(1, (pf.Length-2)));
 				}
 			}
-			} catch {
-				return ht;
-			}
+			} catch { }
 			return ht;
 		}
 
