@@ -34,7 +34,7 @@ namespace PlateLayout.Tests
 		public void UpgradeLeavesPageFeaturesWithoutALayoutAndKeepsAnUnendedLastLine()
 		{
 			MainForm f = App.Start();
-			string layout = File.ReadAllText(App.Dir + "SW/Page Features/Old2up");
+			string layout = File.ReadAllText(App.PF("Old2up"));
 			layout = layout.Substring(0, layout.IndexOf("%%EndLayout") + "%%EndLayout".Length);
 			File.WriteAllText(App.PF("Unended"), layout);
 			string noLayout = "%!PS-Adobe-3.0\n%--MPM-- 1100\n%Comment NoLayout\t1-up\tSM102\t\n";
